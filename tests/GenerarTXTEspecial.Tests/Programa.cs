@@ -86,6 +86,7 @@ namespace GenerarTXTEspecial.Tests
     {
         public const string TituloFormulario = "^Generar TXT DI \\+ SKU";
         public const string TituloDialogo = "^Seleccione la ubicaci";
+        public const string TituloMensaje = "^(|Error)$";
         public readonly string Carpeta;
         private readonly Process proceso;
         private static readonly string Raiz = Xdotool("search --maxdepth 0 --name ''").Trim();
@@ -184,10 +185,10 @@ namespace GenerarTXTEspecial.Tests
         /// </summary>
         public string LeerMensaje()
         {
-            string ventana = EsperarVentana("^(|Error)$");
+            string ventana = EsperarVentana(TituloMensaje);
             string texto = Copiar(ventana);
             Teclas(ventana, "Return");
-            for (int i = 0; i < 100 && Ventanas("^(|Error)$").Contains(ventana); i++)
+            for (int i = 0; i < 100 && Ventanas(TituloMensaje).Contains(ventana); i++)
             {
                 Thread.Sleep(100);
             }

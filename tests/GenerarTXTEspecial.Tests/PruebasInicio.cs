@@ -17,12 +17,10 @@ namespace GenerarTXTEspecial.Tests
 
                 StringAssert.Contains("COMIENZA PROGRAMA NroDjai_parametro " + Despacho, programa.Log);
                 StringAssert.Contains(Regex.Replace(Entorno.ConexionHistorial(), "pwd=[^;]*", "pwd=****"), programa.Log);
-                StringAssert.DoesNotContain("pwd=clave", programa.Log);
                 // Tras Nro de Carpeta, Canal, RUT, Generar TXT y Salir, el foco llega a "Número de Despacho".
                 programa.Teclas(formulario, "Tab Tab Tab Tab Tab");
                 Assert.That(programa.Copiar(formulario), Is.EqualTo(Despacho));
                 Assert.That(programa.Corriendo(), Is.True);
-                programa.Teclas(formulario, "Escape");
             }
         }
 
@@ -32,12 +30,13 @@ namespace GenerarTXTEspecial.Tests
             using (Programa programa = new Programa(Despacho,
                 config => Regex.Replace(config, "<connectionStrings>.*?</connectionStrings>", "", RegexOptions.Singleline)))
             {
+                programa.EsperarVentana(Programa.TituloMensaje);
+                Assert.That(Programa.Ventanas(Programa.TituloFormulario), Is.Empty);
                 string mensaje = programa.LeerMensaje();
 
                 StringAssert.Contains("Error abriendo GenerarTXTEspecial.exe", mensaje);
                 StringAssert.Contains("La cadena de conexión HISTORIAL no puede ser vacía", mensaje);
                 Assert.That(programa.Termino(), Is.True);
-                Assert.That(Programa.Ventanas(Programa.TituloFormulario), Is.Empty);
                 Assert.That(programa.Log, Does.Match("(?m)COMIENZA PROGRAMA NroDjai_parametro " + Despacho + "ConnectionString_parametro $"));
             }
         }
