@@ -154,11 +154,11 @@ namespace GenerarTXTEspecial
         {
             try
             {
-                // Replace swaps every "DI" in the whole path, folders included, not only the
-                // file-name prefix. For example "C:\DIR\DI_123.txt" becomes "C:\SKUR\SKU_123.txt".
+                // The SKU file goes beside the DI file: "DI" becomes "SKU" in the file name only,
+                // so "C:\DIR\DI_123.txt" gives "C:\DIR\SKU_123.txt".
                 // A null path means the save dialog was cancelled, and then no SKU file is
                 // written.
-                string archivoSKU = pathCompletoDeArchivoDI != null ? pathCompletoDeArchivoDI.Replace("DI", "SKU") : null;
+                string archivoSKU = pathCompletoDeArchivoDI != null ? Path.Combine(Path.GetDirectoryName(pathCompletoDeArchivoDI), Path.GetFileName(pathCompletoDeArchivoDI).Replace("DI", "SKU")) : null;
                 if (archivoSKU != null)
                 {
                     // Same delete-then-CreateNew order as the DI file, so an existing SKU file

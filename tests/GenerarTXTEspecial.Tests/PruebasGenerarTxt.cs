@@ -45,8 +45,10 @@ namespace GenerarTXTEspecial.Tests
                 programa.Teclas(formulario, "Tab");
                 programa.Escribir(formulario, "76543210  K");
                 programa.Teclas(formulario, "Tab space");
-                string di = GuardarComo(programa, "DI_" + Exportacion + ".txt");
-                string sku = Path.Combine(programa.Carpeta, "SKU_" + Exportacion + ".txt");
+                // Una carpeta con "DI" en el nombre: el SKU igual va junto al DI.
+                string carpeta = Directory.CreateDirectory(Path.Combine(programa.Carpeta, "DIRECTORIO")).FullName;
+                string di = GuardarComo(programa, Path.Combine("DIRECTORIO", "DI_" + Exportacion + ".txt"));
+                string sku = Path.Combine(carpeta, "SKU_" + Exportacion + ".txt");
 
                 StringAssert.Contains("Archivo TXT DI guardado OK en: " + di, programa.LeerMensaje());
                 StringAssert.Contains("Archivo TXT SKU guardado OK en: " + sku, programa.LeerMensaje());
