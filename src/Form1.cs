@@ -155,10 +155,12 @@ namespace GenerarTXTEspecial
             try
             {
                 // The SKU file goes beside the DI file: "DI" becomes "SKU" in the file name only,
-                // so "C:\DIR\DI_123.txt" gives "C:\DIR\SKU_123.txt".
-                // A null path means the save dialog was cancelled, and then no SKU file is
-                // written.
-                string archivoSKU = pathCompletoDeArchivoDI != null ? Path.Combine(Path.GetDirectoryName(pathCompletoDeArchivoDI), Path.GetFileName(pathCompletoDeArchivoDI).Replace("DI", "SKU")) : null;
+                // so "C:\DIR\DI_123.txt" gives "C:\DIR\SKU_123.txt". A name without "DI" gets
+                // "SKU_" in front, so the SKU file never takes the DI file's name.
+                // A null path means the save dialog was cancelled, or the DI file was not written,
+                // and then no SKU file is written.
+                string nombreDI = pathCompletoDeArchivoDI != null ? Path.GetFileName(pathCompletoDeArchivoDI) : "";
+                string archivoSKU = pathCompletoDeArchivoDI != null ? Path.Combine(Path.GetDirectoryName(pathCompletoDeArchivoDI), nombreDI.Contains("DI") ? nombreDI.Replace("DI", "SKU") : "SKU_" + nombreDI) : null;
                 if (archivoSKU != null)
                 {
                     // Same delete-then-CreateNew order as the DI file, so an existing SKU file
@@ -257,6 +259,8 @@ namespace GenerarTXTEspecial
                 int index = errStack.IndexOf("GenerarTXTEspecial.");
                 errStack = errStack.Substring(index, errStack.Length - index);
                 MessageBox.Show("Error en general txt\n" + errStack + "\n" + exc.Message.ToString());
+                // The DI file was not written, so no path is handed on and no SKU file is written.
+                pathCompletoDeArchivoDI = null;
             }         
             return pathCompletoDeArchivoDI;
         }

@@ -68,6 +68,23 @@ namespace GenerarTXTEspecial.Tests
         }
 
         [Test]
+        public void GenerarTxt_NombreSinDi_NoPisaElArchivoDi()
+        {
+            using (Programa programa = new Programa(Exportacion))
+            {
+                PulsarGenerarTxt(programa);
+                string di = GuardarComo(programa, "salida.txt");
+                string sku = Path.Combine(programa.Carpeta, "SKU_salida.txt");
+
+                StringAssert.Contains("Archivo TXT DI guardado OK en: " + di, programa.LeerMensaje());
+                StringAssert.Contains("Archivo TXT SKU guardado OK en: " + sku, programa.LeerMensaje());
+                Assert.That(programa.Termino(), Is.True);
+                Assert.That(File.ReadAllLines(di)[0], Does.StartWith(Lineas(Parte1, Exportacion, 2, i => null)[0]));
+                Assert.That(File.Exists(sku), Is.True);
+            }
+        }
+
+        [Test]
         public void LlenarObjetoDiParte1_LlenaLasPropiedadesDesdeLasColumnasConNombre()
         {
             string[][] filas = Entorno.Filas(Parte1, "12001IC04100284F");
@@ -109,7 +126,6 @@ namespace GenerarTXTEspecial.Tests
                 GuardarComo(programa, "DI_12001XX00000000Z.txt");
 
                 StringAssert.Contains("Error en general txt", programa.LeerMensaje());
-                programa.LeerMensaje();
                 Assert.That(programa.Termino(), Is.True);
             }
         }
