@@ -159,7 +159,7 @@ namespace GenerarTXTEspecial
                 // "SKU_" in front, so the SKU file never takes the DI file's name.
                 // A null path means the save dialog was cancelled, or the DI file was not written,
                 // and then no SKU file is written.
-                string nombreDI = pathCompletoDeArchivoDI != null ? Path.GetFileName(pathCompletoDeArchivoDI) : "";
+                string nombreDI = Path.GetFileName(pathCompletoDeArchivoDI);
                 string archivoSKU = pathCompletoDeArchivoDI != null ? Path.Combine(Path.GetDirectoryName(pathCompletoDeArchivoDI), nombreDI.Contains("DI") ? nombreDI.Replace("DI", "SKU") : "SKU_" + nombreDI) : null;
                 if (archivoSKU != null)
                 {
