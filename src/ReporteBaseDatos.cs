@@ -117,7 +117,6 @@ namespace GenerarTXTEspecial
 		{
 			
 			SqlDataReader dr = null;
-			ReporteColumnas reporteColumnas = new ReporteColumnas();
 			try
 			{
 				ArrayList miEArrayList = new ArrayList();				
@@ -202,7 +201,6 @@ namespace GenerarTXTEspecial
 		{
 			
 			SqlDataReader dr = null;
-			ReporteColumnas reporteColumnas = new ReporteColumnas();
 			try
 			{
 				ArrayList miEArrayList = new ArrayList();				
@@ -266,7 +264,6 @@ namespace GenerarTXTEspecial
 		{
 			
 			SqlDataReader dr = null;
-			ReporteColumnas reporteColumnas = new ReporteColumnas();
 			try
 			{
 				ArrayList miEArrayList = new ArrayList();				
