@@ -147,20 +147,17 @@ namespace GenerarTXTEspecial
 		    							// a 12-character ID lengthens the line and shifts every
 		    							// later field by one. A null argument throws, and the
 		    							// method returns null.
-		    							string recibidotextBoxrutProveedoryDVprovPaddeadoRellenado=recibidotextBoxrutProveedoryDVprov.PadRight(11, ' ');
-		    							rowdata=rowdata+recibidotextBoxrutProveedoryDVprovPaddeadoRellenado;
+		    							rowdata=rowdata+recibidotextBoxrutProveedoryDVprov.PadRight(11, ' ');
 		    							break;
 		    						case 30:
 		    							// The folder number replaces column 30 at 20 characters
 		    							// here. The SKU list pads the same value to 15.
-		    							string recibidotextBoxNroCarpetaPaddeadoRellenado=recibidotextBoxNroCarpeta.PadRight(20, ' ');
-		    							rowdata=rowdata+recibidotextBoxNroCarpetaPaddeadoRellenado;
+		    							rowdata=rowdata+recibidotextBoxNroCarpeta.PadRight(20, ' ');
 		    							break;
 		    						case 41:
 		    							// The channel reference replaces column 41, padded to 20
 		    							// in the same way.
-		    							string recibidotextBoxReferenciaCanalPaddeadoRellenado=recibidotextBoxReferenciaCanal.PadRight(20, ' ');
-		    							rowdata=rowdata+recibidotextBoxReferenciaCanalPaddeadoRellenado;
+		    							rowdata=rowdata+recibidotextBoxReferenciaCanal.PadRight(20, ' ');
 		    							break;
 		    						default:
 		    							// Values are appended exactly as the procedure returns
@@ -223,8 +220,7 @@ namespace GenerarTXTEspecial
 			    				switch (i)
 			    				{
 			    					case 1:
-		    							string recibidotextBoxrutProveedoryDVprovPaddeadoRellenado=recibidotextBoxrutProveedoryDVprov.PadRight(11, ' ');
-		    							rowdata=rowdata+recibidotextBoxrutProveedoryDVprovPaddeadoRellenado;
+		    							rowdata=rowdata+recibidotextBoxrutProveedoryDVprov.PadRight(11, ' ');
 		    							break;
 		    						default:
 		    							rowdata=rowdata+dr[i].ToString();
@@ -286,8 +282,7 @@ namespace GenerarTXTEspecial
 			    				switch (i)
 			    				{
 			    					case 0:
-		    							string recibidotextBoxNroCarpetaPaddeadoRellenado=recibidotextBoxNroCarpeta.PadRight(15, ' ');
-		    							rowdata=rowdata+recibidotextBoxNroCarpetaPaddeadoRellenado;
+		    							rowdata=rowdata+recibidotextBoxNroCarpeta.PadRight(15, ' ');
 		    							break;
 		    						default:
 		    							rowdata=rowdata+dr[i].ToString();
