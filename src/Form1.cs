@@ -296,10 +296,8 @@ namespace GenerarTXTEspecial
 
         private string pasarAObjetoTexto(ArrayList obtenidoObjReporteColumnasDiParte1)
         {
-            string texto;            
             // Only the first element of part 1 is written. An empty list throws here.
-            texto = obtenidoObjReporteColumnasDiParte1[0].ToString();
-            return texto;
+            return obtenidoObjReporteColumnasDiParte1[0].ToString();
         }
 
         private void agregarDatosCargados(ArrayList obtenidoObjReporteColumnasDiParte1)
@@ -416,7 +414,7 @@ namespace GenerarTXTEspecial
             string[] separado;
             // Only the text before the first space of DOC_TRANSPORTE goes into this column.
             separado = objReporteColumnas.DOC_TRANSPORTE.Split(' ');
-            texto += separado.GetValue(0).ToString().PadRight(30, ' ');
+            texto += separado[0].PadRight(30, ' ');
             texto += objReporteColumnas.Mercaderia.PadRight(30, ' ');
             texto += objReporteColumnas.DECLARACION_SUMARIA.PadRight(20, ' ');
             // The official date is written a second time in the same 8-character dd/mm/yy form.
